@@ -83,9 +83,10 @@ namespace DigitalHumanWeb
                         // alone.
                         if (base.Size == size)
                         {
-                            base.MinimumSize = new Size(800, 600);
-                            // A zero MaximumSize removes the upper limit.
+                            // A zero MaximumSize removes the upper limit. It is set first: Mono
+                            // drops a larger MinimumSize to 0,0 when MaximumSize becomes 0,0 after it.
                             base.MaximumSize = new Size(0, 0);
+                            base.MinimumSize = new Size(800, 600);
                             this.MaximizeBox = true;
                             // Set the size and centre the window before maximizing, so a restore
                             // returns to a centred 1300x800 window.
@@ -238,6 +239,12 @@ namespace DigitalHumanWeb
                     }
             }
 
+        }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            // .NET holds a form to its MinimumSize whatever sets its size; Mono does not on its own.
+            base.SetBoundsCore(x, y, Math.Max(width, base.MinimumSize.Width), Math.Max(height, base.MinimumSize.Height), specified);
         }
 
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
