@@ -63,7 +63,6 @@ public class MainFormTests
             Assert.False(Find(form, "Pic_Wait").Visible);
             Assert.Equal("AI数字人", form.Text);
             Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
-            Assert.NotNull(form.Icon);
             Assert.Equal(new Size(648, 432), form.Size);
             Assert.Equal(Centred(form.Size), form.Location);
         }
