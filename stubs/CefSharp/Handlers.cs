@@ -36,7 +36,6 @@ namespace CefSharp
 
     public enum DragOperationsMask : uint
     {
-        None = 0,
         Every = uint.MaxValue
     }
 
