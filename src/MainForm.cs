@@ -225,15 +225,15 @@ namespace DigitalHumanWeb
                     }
                 case 3:
                     {
-                        int WinW2 = Control.MousePosition.X - base.Left;
-                        if (WinW2 < Screen.PrimaryScreen.Bounds.Width)
+                        int WinW = Control.MousePosition.X - base.Left;
+                        if (WinW < Screen.PrimaryScreen.Bounds.Width)
                         {
-                            base.Width = WinW2;
+                            base.Width = WinW;
                         }
-                        int WinH2 = Control.MousePosition.Y - base.Top;
-                        if (WinH2 < Screen.PrimaryScreen.Bounds.Height)
+                        int WinH = Control.MousePosition.Y - base.Top;
+                        if (WinH < Screen.PrimaryScreen.Bounds.Height)
                         {
-                            base.Height = WinH2;
+                            base.Height = WinH;
                         }
                         break;
                     }
