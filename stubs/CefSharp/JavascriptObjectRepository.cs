@@ -2,8 +2,6 @@
 // calls a page makes on them.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
-using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 
@@ -30,30 +28,19 @@ namespace CefSharp
             objects[name] = objectToBind;
         }
 
-        // Runs a page's "Name.method(arguments)"; pages see the objects only with legacy binding.
+        // Runs a page's "Name.method()"; pages see the objects only with legacy binding.
         internal void Execute(string script)
         {
-            Match call = Regex.Match(script, @"^\s*(\w+)\.(\w+)\((.*)\);?\s*$");
+            Match call = Regex.Match(script, @"^\s*(\w+)\.(\w+)\(\s*\);?\s*$");
             object target;
             if (!Settings.LegacyBindingEnabled || !call.Success || !objects.TryGetValue(call.Groups[1].Value, out target))
             {
                 return;
             }
-            string[] arguments = call.Groups[3].Value.Trim().Length == 0 ? new string[0] : call.Groups[3].Value.Split(',');
             // Pages call the methods camelCased.
-            MethodInfo method = target.GetType().GetMethods().FirstOrDefault(m =>
-                string.Equals(m.Name, call.Groups[2].Value, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length == arguments.Length);
-            if (method == null)
-            {
-                return;
-            }
-            ParameterInfo[] parameters = method.GetParameters();
-            object[] values = new object[arguments.Length];
-            for (int i = 0; i < arguments.Length; i++)
-            {
-                values[i] = Convert.ChangeType(arguments[i].Trim().Trim('\'', '"'), parameters[i].ParameterType, CultureInfo.InvariantCulture);
-            }
-            method.Invoke(target, values);
+            MethodInfo method = target.GetType().GetMethod(call.Groups[2].Value,
+                BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase, null, Type.EmptyTypes, null);
+            method?.Invoke(target, null);
         }
     }
 }
