@@ -52,8 +52,7 @@ public class MainFormTests
     [Fact]
     public void Start_ShowsTheLoginPageInTheSignInWindow()
     {
-        MainForm form = new MainForm();
-        using (form)
+        using (MainForm form = new MainForm())
         {
             form.Show();
             Assert.True(Find(form, "Pic_Wait").Visible);
